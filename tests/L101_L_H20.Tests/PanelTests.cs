@@ -127,5 +127,58 @@ namespace L101_L_H20.Tests
                 }
             }
         }
+    
+        [Fact]
+        public void Au915Rx2ShiftsAtTheDr7Gap()
+        {
+            using (MainForm form = Ui.Start())
+            {
+                Ui.FillValid(form);
+                Ui.Find<ComboBox>(form, "cmbRegion").Text = "AU915";
+                Ui.Find<TextBox>(form, "txtRX2").Text = "923300000";
+                ComboBox rx2 = Ui.Find<ComboBox>(form, "cmbRX2");
+                foreach (string[] c in new[] { new[] { "DR6", "6" }, new[] { "DR8", "8" } })
+                {
+                    // Sent: with no port the queue stays as SetParam built it.
+                    rx2.Text = c[0];
+                    form.panel.SetParam();
+                    Assert.Contains("AT+RX2=" + c[1] + ",923300000\r\n", OrderCmd.lisSendOrders.Select(o => o.SentText));
+                    OrderCmd.lisSendOrders.Clear();
+                    WH_L101_LPanel.setFlag = false;
+
+                    // Received.
+                    rx2.Text = "DR0";
+                    Reply(form, Cmd.AT_RX2, "\r\n+RX2:" + c[1] + ",923300000\r\n\r\nOK\r\n");
+                    Assert.Equal(c[0], rx2.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void MulticastReplyOfAnotherShapeIsIgnored()
+        {
+            using (MainForm form = Ui.Start())
+            {
+                string group = ",1,01020304," + new string('1', 32) + "," + new string('2', 32);
+                Reply(form, Cmd.AT_MULTICAST, "\r\n+MULTICAST:\n0" + group + "\n1" + group + "\n2" + group + "\r\n\r\nOK\r\n");
+                Assert.Empty(WH_L101_LPanel.DicMULTICAST);
+                Assert.Equal("", Ui.Find<TextBox>(form, "txtMULTICAST3").Text);
+
+                // Four lines, but the first has four fields: only the others are taken.
+                Reply(form, Cmd.AT_MULTICAST, "\r\n+MULTICAST:\n0,1,01020304,11\n1" + group + "\n2" + group + "\n3" + group + "\r\n\r\nOK\r\n");
+                Assert.Equal(new[] { 1, 2, 3 }, WH_L101_LPanel.DicMULTICAST.Keys.OrderBy(k => k));
+                Assert.Equal("", Ui.Find<TextBox>(form, "txtMULTICAST3").Text);
+            }
+        }
+
+        /// <summary>
+        /// Queues a query as QueryParam does and hands the panel the module's reply.
+        /// </summary>
+        private static void Reply(MainForm form, string cmd, string reply)
+        {
+            new OrderCmd(form).AddQuery(cmd);
+            form.panel.PerformParseOrder(reply);
+            Assert.True(Ui.Pump(() => OrderCmd.lisSendOrders.Count == 0, 2000));
+        }
     }
 }
