@@ -26,6 +26,7 @@ namespace L101_L_H20
             Text = "LoRaWAN node parameters";
             ClientSize = new Size(1180, 760);
 
+            cmbPort.Width = 220;
             cmbPort.Items.AddRange(SerialPort.GetPortNames());
             if (cmbPort.Items.Count > 0)
                 cmbPort.SelectedIndex = 0;
@@ -92,8 +93,17 @@ namespace L101_L_H20
 
         private void Send(object sender, EventArgs e)
         {
+            // Enter in Mono's multi-line TextBox gives "\n"; a typed line ends with CRLF as on Windows.
+            string text = chbHex.Checked ? txtSend.Text : txtSend.Text.Replace("\r\n", "\n").Replace("\n", "\r\n");
             BaseContent.SendManua = true;
-            panel.SendFromUI(txtSend.Text, chbHex.Checked);
+            try
+            {
+                panel.SendFromUI(text, chbHex.Checked);
+            }
+            catch (FormatException ex)
+            {
+                Trace("Hex: " + ex.Message, TraceType.Error);
+            }
         }
 
         private void Import(object sender, EventArgs e)

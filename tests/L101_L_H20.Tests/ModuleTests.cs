@@ -47,7 +47,7 @@ namespace L101_L_H20.Tests
         {
             using (MainForm form = Ui.StartOnModule())
             {
-                Ui.Send(form, "AT+VER?\r\n");
+                Ui.Send(form, "AT+VER?\n");
                 Assert.True(Ui.Pump(() => form.txtLog.Text.Contains("+VER:V1.0.4"), 3000));
                 form.txtLog.Clear();
                 Ui.Send(form, "41 54 2B 56 45 52 3F 0D 0A", true);
