@@ -58,7 +58,7 @@ namespace ContentCore.Communication
         public void Close()
         {
             port.Close();
-            if (readThread != null && readThread != Thread.CurrentThread)
+            if (readThread != null)
             {
                 readThread.Join(1000);
             }

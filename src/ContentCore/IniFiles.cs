@@ -10,7 +10,7 @@ namespace ContentCore.Util
     /// </summary>
     public class IniFiles
     {
-        public string path;
+        private readonly string path;
 
         public IniFiles(string INIPath)
         {
