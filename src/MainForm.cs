@@ -134,8 +134,12 @@ namespace L101_L_H20
                 BeginInvoke(new Action(() => Trace(msg, type)));
                 return;
             }
-            string text = type == TraceType.串口未打开 ? "Serial port is not open" : msg.Trim();
-            txtLog.AppendText(string.Format("{0:HH:mm:ss} {1}: {2}\r\n", DateTime.Now, type == TraceType.串口未打开 ? TraceType.Error : type, text));
+            if (type == TraceType.串口未打开)
+            {
+                msg = "Serial port is not open";
+                type = TraceType.Error;
+            }
+            txtLog.AppendText(string.Format("{0:HH:mm:ss} {1}: {2}\r\n", DateTime.Now, type, msg.Trim()));
         }
     }
 }

@@ -48,7 +48,7 @@ namespace ContentCore.Util
         {
             if (!File.Exists(path))
                 return "";
-            List<string> lines = File.ReadAllLines(path).ToList();
+            string[] lines = File.ReadAllLines(path);
             int end;
             int index = FindKey(lines, Section, Key, out end);
             if (index < 0)
@@ -60,7 +60,7 @@ namespace ContentCore.Util
         /// <summary>
         /// 返回键所在行，没有时返回 -1；sectionEnd 为节末尾的插入位置，节不存在时为 -1
         /// </summary>
-        private static int FindKey(List<string> lines, string Section, string Key, out int sectionEnd)
+        private static int FindKey(IList<string> lines, string Section, string Key, out int sectionEnd)
         {
             sectionEnd = -1;
             bool inSection = false;
