@@ -105,11 +105,14 @@ namespace L101_L_H20
         }
         /// <summary>
         /// Manual sends stop the timer and drop any queued orders. This keeps a running query or
-        /// set from writing between the user's commands.
+        /// set from writing between the user's commands, and ends the run, so that later queries
+        /// and sets start again.
         /// </summary>
         public override void SendFromUI(string msg, bool hex = false)
         {
             tmrSendTimer.Enabled = false;
+            queryFlag = false;
+            setFlag = false;
             if (CommandSender.Instance == null)
                 return;
             if (CommandSender.Instance.IsOpen)
@@ -1870,8 +1873,11 @@ namespace L101_L_H20
             {
                 return;
             }
-            int intCHmask1 = int.Parse(txtCHMASK1.Text);
-            int intCHmask2 = int.Parse(txtCHMASK2.Text);
+            int intCHmask1, intCHmask2;
+            if (!int.TryParse(txtCHMASK1.Text, out intCHmask1) | !int.TryParse(txtCHMASK2.Text, out intCHmask2))
+            {
+                return;
+            }
             // The highest channel is 95 for region index 0 and 63 for region index 2. This check
             // also rejects equal start and end, which SetParam itself allows.
             if (cmbRegion.SelectedIndex == 0)

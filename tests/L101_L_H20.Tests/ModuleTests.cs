@@ -52,6 +52,15 @@ namespace L101_L_H20.Tests
                 form.txtLog.Clear();
                 Ui.Send(form, "41 54 2B 56 45 52 3F 0D 0A", true);
                 Assert.True(Ui.Pump(() => form.txtLog.Text.Contains("+VER:V1.0.4"), 3000));
+
+                // A send by hand ends a running query, and the next query runs.
+                form.txtLog.Clear();
+                Ui.Click(form, "Query");
+                Ui.Send(form, "AT+VER?\n");
+                Assert.False(WH_L101_LPanel.queryFlag);
+                Assert.True(Ui.Pump(() => form.txtLog.Text.Contains("+VER:V1.0.4"), 3000));
+                Ui.Run(form, "Query");
+                Assert.Equal("V1.0.4", Ui.Find<TextBox>(form, "txtFwVer").Text);
             }
         }
 

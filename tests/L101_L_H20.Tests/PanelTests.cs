@@ -107,6 +107,11 @@ namespace L101_L_H20.Tests
                 Assert.Equal(420, Ui.Find<GroupBox>(form, "gbMore").Height);
                 adv.Checked = false;
                 Assert.Equal(68, Ui.Find<GroupBox>(form, "gbMore").Height);
+
+                // A channel that is not a number is left to SetParam's check.
+                Ui.Find<TextBox>(form, "txtCHMASK1").Text = "8x";
+                Ui.Find<TextBox>(form, "txtCHMASK2").Text = "15";
+                Assert.Equal(0, Ui.ClosingMessageBoxes(() => form.ValidateChildren()));
             }
         }
 
