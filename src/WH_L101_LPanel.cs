@@ -405,14 +405,19 @@ namespace L101_L_H20
                 }
                 else if (!RcvStr.Contains("Firmware update") && (RcvStr.Contains("OK") | RcvStr.Contains("ERR")| RcvStr.Contains("SEND OK")) && (RcvStr.EndsWith("\r\n")))
                 {
-                    // The buffer is cleared only after a full reply has been parsed. A reply split
-                    // over several serial reads is therefore parsed once, as a whole.
-                    PerformParseOrder(RcvStr);
+                    // The buffer is cleared only after a full reply has come in. A reply split
+                    // over several serial reads is therefore parsed once, as a whole, on the UI
+                    // thread, where the timer also works on the queue.
+                    string sRcv = RcvStr;
+                    this.BeginInvoke(new Action(() => { PerformParseOrder(sRcv); }));
                     RcvStr = string.Empty;
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                RcvStr = string.Empty;
+                logger.Trace(ex.Message, TraceType.Error);
+            }
 
         }
 
@@ -1525,9 +1530,8 @@ namespace L101_L_H20
             finally
             {
                
-                // This method is also called directly from the serial receive path, which may not
-                // be the UI thread. The timer is a WinForms timer, so it is re-enabled through
-                // Invoke.
+                // This method is also called from the reply parsing. The timer is a WinForms
+                // timer, so it is re-enabled through Invoke, which works from any thread.
                 this.Invoke(new MethodInvoker(() => { this.tmrSendTimer.Enabled = true; }));
 
                 
