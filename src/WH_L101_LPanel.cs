@@ -928,8 +928,8 @@ namespace L101_L_H20
                 #region 查询
                 case orderType.查询:
 
-                    order.orderstatus = oc.GetQueryOrder(sRcv, order.ordercmd.ToString());
-                    publicFun.DelRN(order.ordercmd.ToString());
+                    order.orderstatus = oc.GetQueryOrder(sRcv, order.ordercmd);
+                    publicFun.DelRN(order.ordercmd);
                     switch (order.orderstatus)
                     {
                         case (orderStatus.OK):
@@ -955,7 +955,7 @@ namespace L101_L_H20
                                 // counted during that run.
                                 if (order.ordercmd != Cmd.AT_AUTOSET)
                                 {
-                                    sValue = ParseQueryRcv(sRcv, "+" + order.ordercmd.ToString() + ":");
+                                    sValue = ParseQueryRcv(sRcv, "+" + order.ordercmd + ":");
                                     QueryParam queparam = new QueryParam() { cmd = order.ordercmd, param = sValue };
                                     // Every query result is kept in publicFun.lisqueryParams. A
                                     // later successful set replaces the matching entry there.
@@ -975,17 +975,17 @@ namespace L101_L_H20
                                 switch (order.ordercmd)
                                 {
                                     case Cmd.AT_ENABLE:
-                                        ShowCheckBox(chbE, sRcv, "+" + Cmd.AT_ENABLE.ToString() + ":");
+                                        ShowCheckBox(chbE, sRcv, "+" + Cmd.AT_ENABLE + ":");
                                         break;
                                     case Cmd.AT_DEVEUI:
-                                        ShowTextBox(txtDEVEUI, sRcv, "+" + Cmd.AT_DEVEUI.ToString() + ":");
-                                        ShowTextBox(txtDevEUI2, sRcv, "+" + Cmd.AT_DEVEUI.ToString() + ":");
+                                        ShowTextBox(txtDEVEUI, sRcv, "+" + Cmd.AT_DEVEUI + ":");
+                                        ShowTextBox(txtDevEUI2, sRcv, "+" + Cmd.AT_DEVEUI + ":");
                                         break;
                                     case Cmd.AT_Firmware_Version:
-                                        ShowTextBox(txtFwVer, sRcv, "+" + Cmd.AT_Firmware_Version.ToString() + ":");
+                                        ShowTextBox(txtFwVer, sRcv, "+" + Cmd.AT_Firmware_Version + ":");
                                         break;
                                     case Cmd.AT_REGION:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_REGION.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_REGION + ":");
                                         // Only CN470, EU868 and AU915 are recognised. Any other
                                         // region in the reply leaves the current selection in
                                         // place.
@@ -1003,7 +1003,7 @@ namespace L101_L_H20
                                         }
                                         break;
                                     case Cmd.AT_PNM:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_PNM.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_PNM + ":");
                                         // The checks run from "0" to "2" with Contains, so the
                                         // first digit that is present wins.
                                         if (sValue.Contains("0"))
@@ -1020,7 +1020,7 @@ namespace L101_L_H20
                                         }
                                         break;
                                     case Cmd.AT_JOIN:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_JOIN.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_JOIN + ":");
                                         string[] temArray = sValue.Split(',');
                                         // The join mode comes first in the reply. For OTAA, the
                                         // second field gives the join option state, and ABP has no
@@ -1045,22 +1045,22 @@ namespace L101_L_H20
                                         break;
 
                                     case Cmd.AT_APPEUI:
-                                        ShowTextBox(txtAPPEUI, sRcv, "+" + Cmd.AT_APPEUI.ToString() + ":");
+                                        ShowTextBox(txtAPPEUI, sRcv, "+" + Cmd.AT_APPEUI + ":");
                                         break;
                                     case Cmd.AT_APPKEY:
-                                        ShowTextBox(txtAPPKEY, sRcv, "+" + Cmd.AT_APPKEY.ToString() + ":");
+                                        ShowTextBox(txtAPPKEY, sRcv, "+" + Cmd.AT_APPKEY + ":");
                                         break;
                                     case Cmd.AT_DEVADDR:
-                                        ShowTextBox(txtDEVADDR, sRcv, "+" + Cmd.AT_DEVADDR.ToString() + ":");
+                                        ShowTextBox(txtDEVADDR, sRcv, "+" + Cmd.AT_DEVADDR + ":");
                                         break;
                                     case Cmd.AT_NWKSKEY:
-                                        ShowTextBox(txtNwkSKey, sRcv, "+" + Cmd.AT_NWKSKEY.ToString() + ":");
+                                        ShowTextBox(txtNwkSKey, sRcv, "+" + Cmd.AT_NWKSKEY + ":");
                                         break;
                                     case Cmd.AT_APPSKEY:
-                                        ShowTextBox(txtAPPSKEY, sRcv, "+" + Cmd.AT_APPSKEY.ToString() + ":");
+                                        ShowTextBox(txtAPPSKEY, sRcv, "+" + Cmd.AT_APPSKEY + ":");
                                         break;
                                     case Cmd.AT_ADR:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_ADR.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_ADR + ":");
                                         string[] adrArray = sValue.Split(',');
 
                                         if (adrArray[0].Contains("OFF"))
@@ -1074,7 +1074,7 @@ namespace L101_L_H20
 
                                         break;
                                     case Cmd.AT_TXP:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_TXP.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_TXP + ":");
                                         string[] temarray = sValue.Split(',');
                                         // The three values are taken as list indexes, the same
                                         // form that SetParam sends.
@@ -1087,7 +1087,7 @@ namespace L101_L_H20
 
 
                                     case Cmd.AT_CHS:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_CHS.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_CHS + ":");
                                         temarray = sValue.Split(',');
                                         this.txtCHMASK1.Text = temarray[0];
                                         this.txtCHMASK2.Text = temarray[1];
@@ -1120,11 +1120,11 @@ namespace L101_L_H20
                                         break;
 
                                     case Cmd.AT_RETRY:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_RETRY.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_RETRY + ":");
                                         temarray = sValue.Split(',');
                                         if (temarray[0] == "0")
                                         {
-                                            cmbCONFIRM1.SelectedIndex = (Convert.ToInt32(temarray[0]));
+                                            cmbCONFIRM1.SelectedIndex = Convert.ToInt32(temarray[0]);
                                         }
                                         else
                                         {
@@ -1136,7 +1136,7 @@ namespace L101_L_H20
 
                                     case Cmd.AT_ISM:
 
-                                       sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_ISM.ToString() + ":");
+                                       sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_ISM + ":");
                                         temarray = sValue.Split(',');
                                         if (temarray[0].Contains("OFF"))
                                         {
@@ -1150,7 +1150,7 @@ namespace L101_L_H20
 
 
                                     case Cmd.AT_RFTO:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_RFTO.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_RFTO + ":");
                                         // A value of "0" means RFTO is off and disables the input
                                         // box. Any other value is shown as the timeout.
                                         if (sValue == "0")
@@ -1169,7 +1169,7 @@ namespace L101_L_H20
 
 
                                     case Cmd.AT_UART:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_UART.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_UART + ":");
                                         temarray = sValue.Split(',');
                                         // The UART reply is applied only when it has exactly four
                                         // fields.
@@ -1185,7 +1185,7 @@ namespace L101_L_H20
 
                                     //心跳
                                     case Cmd.AT_HEARTCFG:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_HEARTCFG.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_HEARTCFG + ":");
                                         temarray = sValue.Split(',');
                                         // The interval, format and content are read only when the
                                         // heartbeat is on. An OFF reply leaves the old values in
@@ -1211,7 +1211,7 @@ namespace L101_L_H20
                                         break;
                                     //MULTICAST
                                     case Cmd.AT_MULTICAST:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_MULTICAST.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_MULTICAST + ":");
                                         // The multicast reply is split on '\n' after dropping its
                                         // first character. The code expects exactly four lines,
                                         // one per group. Each line must hold five comma-separated
@@ -1273,7 +1273,7 @@ namespace L101_L_H20
 
                                         break;
                                     case Cmd.AT_INFO:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_INFO.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_INFO + ":");
                                         if (sValue.Contains("OFF"))
                                         {
                                             this.rbINFOoff.Checked = true;
@@ -1286,7 +1286,7 @@ namespace L101_L_H20
 
                                         break;
                                     case Cmd.AT_FCHECK:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_FCHECK.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_FCHECK + ":");
                                         if (sValue.Contains("OFF"))
                                         {
                                             this.rbFCHECKOFF.Checked = true;
@@ -1300,7 +1300,7 @@ namespace L101_L_H20
                                         break;
                                     //功率
                                     case Cmd.AT_POWER:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_POWER.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_POWER + ":");
                                         temarray = sValue.Split(',');
                                         if (temarray[0].Contains("OFF"))
                                             this.rbPOWERoff.Checked = true;
@@ -1315,7 +1315,7 @@ namespace L101_L_H20
 
                                         break;
                                     case Cmd.AT_PWRCFG:
-                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_PWRCFG.ToString() + ":");
+                                        sValue = ParseQueryRcv(sRcv, "+" + Cmd.AT_PWRCFG + ":");
 
                                         temarray = sValue.Split(',');
 
@@ -1379,8 +1379,8 @@ namespace L101_L_H20
                     break;
                 case (orderType.设置)://设置
                     #region 设置
-                    order.orderstatus = oc.GetSaveOrder(sRcv, order.ordercmd.ToString());
-                    publicFun.DelRN(order.ordercmd.ToString());
+                    order.orderstatus = oc.GetSaveOrder(sRcv, order.ordercmd);
+                    publicFun.DelRN(order.ordercmd);
                     switch (order.orderstatus)
                     {
                         case (orderStatus.OK):
@@ -1393,7 +1393,7 @@ namespace L101_L_H20
                                 // After a set succeeds, the cached query value is replaced with
                                 // what was sent: the "AT+CMD=" prefix and the CRLF are removed.
                                 // For example, "AT+ADR=ON\r\n" is stored as "ON".
-                                para.param = order.SentText.Replace("AT+" + order.ordercmd.ToString() + "=", "").Replace("\r\n", "");
+                                para.param = order.SentText.Replace("AT+" + order.ordercmd + "=", "").Replace("\r\n", "");
                             }
 
                             OrderCmd.lisSendOrders.Remove(order);
@@ -1504,7 +1504,7 @@ namespace L101_L_H20
                             orderSendNum = orderSendNum + 1;
                             //发送间隔 100 ms
                             Thread.Sleep(100);
-                            ContentCore.Communication.CommandSender.Instance.Write(order.SentText, false);
+                            CommandSender.Instance.Write(order.SentText, false);
                         }
                         break;
                     #endregion
