@@ -214,7 +214,6 @@ namespace L101_L_H20
                     cmbRegion.SelectedIndex = 2;
                 }
 
-                string WMODE = inf.IniReadValue("L101-L-H20", "WMODE");
                 txtAPPEUI.Text = inf.IniReadValue("L101-L-H20", "GWID");
                
                 string fec = inf.IniReadValue("L101-L-H20", "FEC");
@@ -251,8 +250,6 @@ namespace L101_L_H20
                 cmbJOIN1.SelectedIndex = sindex;
 
                 //Protocol Select
-                string strProtSel = inf.IniReadValue("L101-L-H20", "MCU210");
-                string[] protSelAr = strProtSel.Split(',');
               
                 // Any value other than "0", including a missing key, selects the second protocol
                 // version.
@@ -929,7 +926,6 @@ namespace L101_L_H20
                 case orderType.查询:
 
                     order.orderstatus = oc.GetQueryOrder(sRcv, order.ordercmd);
-                    publicFun.DelRN(order.ordercmd);
                     switch (order.orderstatus)
                     {
                         case (orderStatus.OK):
@@ -1380,7 +1376,6 @@ namespace L101_L_H20
                 case (orderType.设置)://设置
                     #region 设置
                     order.orderstatus = oc.GetSaveOrder(sRcv, order.ordercmd);
-                    publicFun.DelRN(order.ordercmd);
                     switch (order.orderstatus)
                     {
                         case (orderStatus.OK):
