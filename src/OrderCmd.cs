@@ -14,7 +14,7 @@ namespace L101_L_H20
         /// <summary>
         /// 无应答时重发的次数
         /// </summary>
-        private const int SentNum = 2;
+        private const int DefaultSentNum = 2;
 
         public static List<orderObject> lisSendOrders = new List<orderObject>();
 
@@ -43,7 +43,7 @@ namespace L101_L_H20
 
         private void Add(orderType type, string cmd, string text)
         {
-            lisSendOrders.Add(new orderObject() { ordertype = type, ordercmd = cmd, orderstatus = orderStatus.UnSent, SentText = text, SentNum = SentNum });
+            lisSendOrders.Add(new orderObject() { ordertype = type, ordercmd = cmd, orderstatus = orderStatus.UnSent, SentText = text, SentNum = DefaultSentNum });
         }
 
         /// <summary>

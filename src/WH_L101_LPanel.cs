@@ -176,8 +176,8 @@ namespace L101_L_H20
 
                 // The UART value is stored as "baud,data,stop,parity". ImportParams applies it
                 // only when it splits into exactly four parts.
-                string strMCU210 = this.cmbBaudRate.Text + "," + this.cmbData.Text + "," + this.cmbStop.Text + "," + this.cmbCheck.Text;
-                inf.IniWriteValue("L101-L-H20", "UART", strMCU210);
+                string strUART = this.cmbBaudRate.Text + "," + this.cmbData.Text + "," + this.cmbStop.Text + "," + this.cmbCheck.Text;
+                inf.IniWriteValue("L101-L-H20", "UART", strUART);
 
                 MessageBox.Show(LanguageManager.Instance.getLocaltionStr("SaveSuc"));
 

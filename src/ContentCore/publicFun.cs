@@ -40,16 +40,16 @@ namespace ContentCore.Util
         /// <summary>
         /// 取 start 第一次匹配之后、end 下一次匹配之前的文本，两者都是正则表达式；找不到时返回空串
         /// </summary>
-        public static string MidStrEx_New(string sourse, string startstr, string endstr)
+        public static string MidStrEx_New(string source, string startstr, string endstr)
         {
-            Match start = Regex.Match(sourse, startstr);
+            Match start = Regex.Match(source, startstr);
             if (!start.Success)
                 return "";
             int from = start.Index + start.Length;
-            Match end = new Regex(endstr).Match(sourse, from);
+            Match end = new Regex(endstr).Match(source, from);
             if (!end.Success)
                 return "";
-            return sourse.Substring(from, end.Index - from);
+            return source.Substring(from, end.Index - from);
         }
 
         /// <summary>
