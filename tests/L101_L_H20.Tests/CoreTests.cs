@@ -2,7 +2,6 @@ using ContentCore.Abstracts;
 using ContentCore.Events;
 using ContentCore.Models;
 using ContentCore.Util;
-using L101_L_H20;
 using System.Collections.Generic;
 using System.IO;
 using Xunit;

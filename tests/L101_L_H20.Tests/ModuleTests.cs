@@ -21,7 +21,7 @@ namespace L101_L_H20.Tests
     }
 
     /// <summary>
-    /// The jobs against the module stand-in (stubs/module.py) on a pseudo-terminal.
+    /// Query, set, sends by hand and the handshake against the module stand-in (stubs/module.py) on a pseudo-terminal.
     /// </summary>
     [TestCaseOrderer("L101_L_H20.Tests.ByName", "L101_L_H20.Tests")]
     public class ModuleTests
